@@ -4,11 +4,7 @@ using System.Collections;
 using System.Media;
 using ZenravikWebClientCom;
 using ZenravikWebClientCom.MiwsConst;
-using ZenravikWebClientCom.MiwsClient;
-using ZenravikWebClientCom.MiwsMessage;
 using ZenravikWebClientCom.MiwsExcept;
-using ZenravikWebClientCom.MiwsValueObject;
-using ZenravikWebClientCom.MiwsManager;
 
 namespace BelroRa {
 	/// <summary>

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using ZenravikWebClientCom;
 using ZenravikWebClientCom.MiwsExcept;
-using ZenravikWebClientCom.MiwsGdbcWrap;
-using ZenravikWebClientCom.MiwsCommon;
 
 
 #endregion

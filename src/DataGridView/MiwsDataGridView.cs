@@ -113,13 +113,13 @@ namespace BelroRa.DataGridView
           new System.Windows.Forms.DataGridViewLinkColumn();
       lnkcoldr.HeaderText = HeaderTitle;
       lnkcoldr.Name = "Edit";
+      //Add the column 
+      Columns.Add(lnkcoldr);
       lnkcoldr.Text = linkword;
       lnkcoldr.LinkColor = LinkColor;
       lnkcoldr.UseColumnTextForLinkValue = true;
       lnkcoldr.LinkBehavior = LinkBehavior.HoverUnderline;
       lnkcoldr.TrackVisitedState = true;
-      //Add the column 
-      Columns.Add(lnkcoldr);
     }
 
     public void SetupOnOfColumn(string HeaderTitle)
