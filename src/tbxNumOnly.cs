@@ -33,7 +33,7 @@ namespace BelroRa
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
       // Paste를 금지 시켜본다.
-      if ((keyData | PASTE) == PASTE)
+      if ((keyData | PASTE) == PASTE || keyData == (Keys.Shift | Keys.Insert))
         return true;      // mark message as processed
       else
         return base.ProcessCmdKey(ref msg, keyData);

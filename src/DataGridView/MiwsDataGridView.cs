@@ -81,14 +81,14 @@ namespace BelroRa.DataGridView
       {
         string strobj_1 = (string)@"0";
         string strobj_2 = (string)@"0";
-        if (e.CellValue1 != null) strobj_1 = (string)@"1";
-        if (e.CellValue2 != null) strobj_2 = (string)@"1";
+        if (Equals(e.CellValue1, true)) strobj_1 = (string)@"1";
+        if (Equals(e.CellValue2, true)) strobj_2 = (string)@"1";
         e.SortResult = string.Compare(strobj_1, strobj_2);
       }
       else
       {
-        string strobj_1 = e.CellValue1.ToString();
-        string strobj_2 = e.CellValue2.ToString();
+        string strobj_1 = Convert.ToString(e.CellValue1);
+        string strobj_2 = Convert.ToString(e.CellValue2);
         e.SortResult = string.Compare(strobj_1, strobj_2);
       }
     }
@@ -156,7 +156,7 @@ namespace BelroRa.DataGridView
       if (leng == ColumnCount)
       { Rows.Add(rowValue); return; }
       Rows.Add(1);
-      for (int idx4 = same, idx5 = 0; idx4 <= leng; idx4++, idx5++)
+      for (int idx4 = same, idx5 = 0; idx4 < ColumnCount; idx4++, idx5++)
       {
         Rows[rownr].Cells[idx4].Value = rowValue[idx5];
       }

@@ -48,6 +48,17 @@ namespace BelroRa.Tests
             {
                 OnCellContentClick(new DataGridViewCellEventArgs(column, row));
             }
+
+            /// <summary>
+            /// Compares two cells of a column as the grid does while it sorts.
+            /// </summary>
+            public int Compare(int column, object value1, object value2)
+            {
+                DataGridViewSortCompareEventArgs e =
+                    new DataGridViewSortCompareEventArgs(Columns[column], value1, value2, 0, 1);
+                OnSortCompare(e);
+                return e.SortResult;
+            }
         }
 
         [Fact]
@@ -85,6 +96,7 @@ namespace BelroRa.Tests
 
             grid.AddData(new[] { "apple", "120" });
             grid.AddData(new[] { "pear", "90" });
+            grid.AddData(new[] { "45" });
             grid.SetOnOffValueAll(true);
 
             Assert.IsType<DataGridViewCheckBoxColumn>(grid.Columns[0]);
@@ -92,6 +104,7 @@ namespace BelroRa.Tests
             Assert.Equal("90", grid.Rows[1].Cells[2].Value);
             Assert.Equal(true, grid.Rows[0].Cells[0].Value);
             Assert.Equal(true, grid.Rows[1].Cells[0].Value);
+            Assert.Equal("45", grid.Rows[2].Cells[2].Value);
         }
 
         [Fact]
@@ -113,16 +126,18 @@ namespace BelroRa.Tests
         public void SortByATextColumnOrdersTheRows()
         {
             Grid grid = new Grid();
-            grid.SetupDataGridView(grid, 1, new[] { "Name" });
-            grid.AddData(new[] { "pear" });
-            grid.AddData(new[] { "apple" });
-            grid.AddData(new[] { "fig" });
+            grid.SetupDataGridView(grid, 2, new[] { "Name", "Price" });
+            grid.AddData(new[] { "pear", "90" });
+            grid.AddData(new[] { "apple", "120" });
+            grid.Rows.Add("fig");
 
             grid.Sort(grid.Columns[0], ListSortDirection.Ascending);
 
             Assert.Equal("apple", grid.Rows[0].Cells[0].Value);
             Assert.Equal("fig", grid.Rows[1].Cells[0].Value);
             Assert.Equal("pear", grid.Rows[2].Cells[0].Value);
+
+            Assert.True(grid.Compare(1, grid.Rows[1].Cells[1].Value, "90") < 0);
         }
     }
 }
