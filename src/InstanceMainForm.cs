@@ -7,7 +7,7 @@ namespace BelroRa
     /// </summary>
     public sealed class InstanceMainForm
     {
-        private static System.Object _syncOobj = new object();
+        private static System.Object _syncObj = new object();
         private static volatile IfWzdMainFormInterrupt _wzdInstance = null;
 
         public static IfWzdMainFormInterrupt WzdMainFormInterrupt
@@ -18,7 +18,7 @@ namespace BelroRa
                 // including null, are silently ignored.
                 if (_wzdInstance == null)
                 {
-                    lock (_syncOobj)
+                    lock (_syncObj)
                     {
                         _wzdInstance = value;
                     }

@@ -14,18 +14,18 @@ namespace BelroRa
       maxleng = 9;
     }
 
-    private void tb_KeyPress(object e, KeyPressEventArgs e_)
+    private void tb_KeyPress(object sender, KeyPressEventArgs e)
     {
-      if (e_.KeyChar < '0' || e_.KeyChar > '9')
+      if (e.KeyChar < '0' || e.KeyChar > '9')
       {
-        if (e_.KeyChar != 8)    // backspace is let through
-          e_.Handled = true;
+        if (e.KeyChar != 8)    // backspace is let through
+          e.Handled = true;
       }
       else
       {
-        if (e_.KeyChar != 8 && Text.Length >= maxleng)
+        if (e.KeyChar != 8 && Text.Length >= maxleng)
         {
-          e_.Handled = true;
+          e.Handled = true;
         }
       }
     }

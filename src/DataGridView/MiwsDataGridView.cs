@@ -8,32 +8,32 @@ namespace BelroRa.DataGridView
   {
     private int width;       // DataGridView Width
     private int height;      // DataGridView Height
-    private IfMiwsDataGridViewEvents outrefv;
-    private Point outlocat;
+    private IfMiwsDataGridViewEvents eventReceiver;
+    private Point gridLocation;
 
     public MiwsDataGridView(int pr_width, int pr_height)
     {
       width = pr_width;
       height = pr_height;
-      outlocat.X = 10;
-      outlocat.Y = 50;
+      gridLocation.X = 10;
+      gridLocation.Y = 50;
     }
 
     public Point PointLocation
     {
-      get { return outlocat; }
-      set { outlocat = value; }
+      get { return gridLocation; }
+      set { gridLocation = value; }
     }
 
     public void SetupDataGridView(IfMiwsDataGridViewEvents obj, int pr_columCount, string[] pr_titleHeader)
     {
-      outrefv = obj;
+      eventReceiver = obj;
       Rows.Clear();
       TabIndex = 0;                                                        //TAB KEY 순서 지정
       Name = "CarSaleList";                                                //Grid View Object name
       RowsDefaultCellStyle.BackColor = Color.White;                        //조회 후 백그라운드 컬러 Setting
       ColumnCount = pr_columCount;                                        //Table Column Count
-      Location = outlocat;
+      Location = gridLocation;
       Size = new System.Drawing.Size(width, height);  // Width, Height
       AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;          //자동 Column Size는 사용하지 않는다.
       AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.DisplayedCells;      //Cell size에 마출춰서
@@ -74,10 +74,10 @@ namespace BelroRa.DataGridView
 
     #region DataGridView의 Event생성하여 처리
     // Grid View Column Header Sort Event Method
-    private void DataGridView_SortCompare(Object senter, DataGridViewSortCompareEventArgs e)
+    private void DataGridView_SortCompare(Object sender, DataGridViewSortCompareEventArgs e)
     {
-      int rowidx = e.Column.Index;
-      if (rowidx == 0)
+      int colidx = e.Column.Index;
+      if (colidx == 0)
       {
         string strobj_1 = (string)@"0";
         string strobj_2 = (string)@"0";
@@ -93,14 +93,14 @@ namespace BelroRa.DataGridView
       }
     }
     // For a Link Column: Grid View Column  Data Link Event Method
-    private void DataGridView_Click(Object sender, DataGridViewCellEventArgs e1)
+    private void DataGridView_Click(Object sender, DataGridViewCellEventArgs e)
     {
       System.Windows.Forms.DataGridView otherview = (System.Windows.Forms.DataGridView)sender;
-      if (otherview.Columns[e1.ColumnIndex].Name == "Edit")
+      if (otherview.Columns[e.ColumnIndex].Name == "Edit")
       {
-        if (e1.RowIndex >= 0)
+        if (e.RowIndex >= 0)
         {
-          outrefv.doLinkClickEvent(e1.RowIndex);
+          eventReceiver.doLinkClickEvent(e.RowIndex);
         }
       }
     }
@@ -156,9 +156,9 @@ namespace BelroRa.DataGridView
       if (leng == ColumnCount)
       { Rows.Add(rowValue); return; }
       Rows.Add(1);
-      for (int idx4 = same, idx5 = 0; idx4 < ColumnCount; idx4++, idx5++)
+      for (int colIdx = same, valueIdx = 0; colIdx < ColumnCount; colIdx++, valueIdx++)
       {
-        Rows[rownr].Cells[idx4].Value = rowValue[idx5];
+        Rows[rownr].Cells[colIdx].Value = rowValue[valueIdx];
       }
       return;
     }
