@@ -195,7 +195,7 @@ namespace BelroRa
         public virtual System.Windows.Forms.UserControl getPanelPageInstance()
         {
             // This is null until Core_CreatePanelPageInstance has run through initWzdCtrl.
-            return (System.Windows.Forms.UserControl)this._pnelPage;
+            return this._pnelPage;
         }
         /// <summary>
         /// preProcessing

@@ -28,7 +28,7 @@ namespace BelroRa
             {
                 // This returns null until the main form has registered itself, so callers such as
                 // GenerateEvent would throw before then.
-                return (IfWzdMainFormInterrupt)_wzdInstance;
+                return _wzdInstance;
             }
         }
     }

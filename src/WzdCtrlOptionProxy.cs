@@ -73,9 +73,9 @@ namespace BelroRa
             this._propIsNextButtonEnabled = false;
             this._propIsBackButtonEnabled = false;
             this._propIsCancelButtonEnabled = false;
-            this._propNameNextButton = (string)PropLocalize.propLiteral.getString("wizardNextButton");
-            this._propNameBackButton = (string)PropLocalize.propLiteral.getString("wizardBackButton");
-            this._propNameCancelButton = (string)PropLocalize.propLiteral.getString("wizardCancelButton");
+            this._propNameNextButton = PropLocalize.propLiteral.getString("wizardNextButton");
+            this._propNameBackButton = PropLocalize.propLiteral.getString("wizardBackButton");
+            this._propNameCancelButton = PropLocalize.propLiteral.getString("wizardCancelButton");
             // No back control is shown, so this step can be left only through OK or Cancel.
             this._propIsDisplayBackCtrl = false;
 
@@ -83,8 +83,8 @@ namespace BelroRa
             // Nothing is saved until OK is clicked; a step left any other way keeps the stored
             // settings unchanged.
             _isSaveData = false;
-            // Mode 0 is wzCreateMode.def and is passed on to the panel when it is created.
-            _createMode = 0;
+            // The default mode is passed on to the panel when it is created.
+            _createMode = (int)wzCreateMode.def;
         }
 
         /// <summary>
@@ -105,9 +105,9 @@ namespace BelroRa
             this._propIsNextButtonEnabled = false;
             this._propIsBackButtonEnabled = false;
             this._propIsCancelButtonEnabled = false;
-            this._propNameNextButton = (string)PropLocalize.propLiteral.getString("wizardNextButton");
-            this._propNameBackButton = (string)PropLocalize.propLiteral.getString("wizardBackButton");
-            this._propNameCancelButton = (string)PropLocalize.propLiteral.getString("wizardCancelButton");
+            this._propNameNextButton = PropLocalize.propLiteral.getString("wizardNextButton");
+            this._propNameBackButton = PropLocalize.propLiteral.getString("wizardBackButton");
+            this._propNameCancelButton = PropLocalize.propLiteral.getString("wizardCancelButton");
             this._propIsDisplayBackCtrl = false;
 
             _isSaveData = false;
@@ -147,9 +147,8 @@ namespace BelroRa
                 // The panel must be assigned to _pnelPage before the later steps run, because
                 // Core_InitPanelPage, preProcessing and postProcessing all cast it back to
                 // WzdPanelPageOptProxy.
-                System.Windows.Forms.UserControl _oCrerate = new WzdPanelPageOptProxy(_createMode);
-                this._pnelPage = _oCrerate;
-                _createpanel = (WzdPanelPageOptProxy)_oCrerate;
+                _createpanel = new WzdPanelPageOptProxy(_createMode);
+                this._pnelPage = _createpanel;
                 // The panel gets a reference to this controller so its OK and Cancel clicks can
                 // reach GenerateEvent.
                 _createpanel.setWzdCtrlInstance(this);
@@ -289,7 +288,6 @@ namespace BelroRa
         {
             bool retFlg = false;
             WzdPanelPageOptProxy _createpanel = null;
-            ZenravikWebClientCom.XmlParam.AbXmlParam _xmlparam = null;
         
             ZenravikWebClientCom.MiwsExcept.MiwsException exceptObj =
                 new ZenravikWebClientCom.MiwsExcept.MiwsException(NameOfExcClassMetod + System.Reflection.MethodInfo.GetCurrentMethod().Name);
@@ -313,12 +311,9 @@ namespace BelroRa
                     InitData.Instance.ParamProxyInstance.propUser = _createpanel.UserName;
                     InitData.Instance.ParamProxyInstance.propPassword = _createpanel.Password;
 
-                    _xmlparam = (ZenravikWebClientCom.XmlParam.AbXmlParam)
-                        InitData.Instance.ParamProxyInstance;
-
                     // The whole proxy parameter object is written through the shared XML parameter
                     // I/O.
-                    InitData.Instance.XmlParmIOInstance.SaveXmlParam(_xmlparam, true);
+                    InitData.Instance.XmlParmIOInstance.SaveXmlParam(InitData.Instance.ParamProxyInstance, true);
             
                 }
                 retFlg = true;

@@ -79,10 +79,10 @@ namespace BelroRa.DataGridView
       int colidx = e.Column.Index;
       if (colidx == 0)
       {
-        string strobj_1 = (string)@"0";
-        string strobj_2 = (string)@"0";
-        if (Equals(e.CellValue1, true)) strobj_1 = (string)@"1";
-        if (Equals(e.CellValue2, true)) strobj_2 = (string)@"1";
+        string strobj_1 = "0";
+        string strobj_2 = "0";
+        if (Equals(e.CellValue1, true)) strobj_1 = "1";
+        if (Equals(e.CellValue2, true)) strobj_2 = "1";
         e.SortResult = string.Compare(strobj_1, strobj_2);
       }
       else
