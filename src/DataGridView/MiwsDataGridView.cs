@@ -76,8 +76,8 @@ namespace BelroRa.DataGridView
     // Grid View Column Header Sort Event Method
     private void DataGridView_SortCompare(Object sender, DataGridViewSortCompareEventArgs e)
     {
-      int colidx = e.Column.Index;
-      if (colidx == 0)
+      int colIdx = e.Column.Index;
+      if (colIdx == 0)
       {
         string strobj_1 = "0";
         string strobj_2 = "0";
